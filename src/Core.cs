@@ -38,12 +38,10 @@ public class Core : MonoBehaviour
         int.Parse(input.text);
 
 
-        // The comparison is on the parsed value itself, not its square, despite the displayed
-        // wording.
-        if (int.Parse(input.text) > 4)    
+        if (int.Parse(input.text) * int.Parse(input.text) > 4)    
         { OutputText.text = $"-1 + 4 * " + input.text + " = " + first + "\n(35 + 5) % " + input.text + " = " + second + "\n(Rounded) 14 + -4 * 6 / 12 = " + third + "\n 2 + 12 / 6 * 1 - " + input.text + "% 2 = " + fourth + "\nYour variable * your variable is more than 4";  }
 
-        else if (int.Parse(input.text) < 4)
+        else if (int.Parse(input.text) * int.Parse(input.text) < 4)
         { OutputText.text = $"-1 + 4 * " + input.text + " = " + first + "\n(35 + 5) % " + input.text + " = " + second + "\n(Rounded) 14 + -4 * 6 / 12 = " + third + "\n 2 + 12 / 6 * 1 - " + input.text + "% 2 = " + fourth + "\nYour variable * your variable is less than 4"; }
 
         else
