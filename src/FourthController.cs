@@ -9,33 +9,30 @@ public class FourthController : MonoBehaviour
     public void ProblemOne()
     {
         int sum = 0;
-        // Counts the multiples of 3 from 1 to 100 instead of adding them, giving 33.
         for (int i = 1; i <= 100; i++)
         {
             if (i % 3 == 0)
             {
-                sum++;
+                sum += i;
             }
         }
         outputText.text += "Problem 1: " + sum + "\n";
     }
 
+    // Problem 2 adds up the numbers entered, one a press, until "ok".
+    private int sum;
+
     public void ProblemTwo()
     {
-        int sum = 0;
-        // inputField.text cannot change while this loop runs, so any text other than "ok" repeats
-        // forever or overflows.
-        while (true)
+        string input = inputField.text;
+        if (input == "ok")
         {
-            string input = inputField.text;
-            if (input == "ok")
-            {
-                break;
-            }
-            int value = int.Parse(input);
-            sum += value;
+            outputText.text += "Problem 2: " + sum + "\n";
+            sum = 0;
+            return;
         }
-        outputText.text += "Problem 2: " + sum + "\n";
+        int value = int.Parse(input);
+        sum += value;
     }
 
     public void ProblemThree()
@@ -51,40 +48,40 @@ public class FourthController : MonoBehaviour
         outputText.text += "Problem 3: " + number + "! = " + factorial + "\n";
     }
 
+    // Problem 4 is a game of four guesses, one a press; no guesses yet means a new game.
+    private int secretNumber;
+    private int guesses;
+
     public void ProblemFour()
     {
-        // Unity's integer Range excludes the maximum, so the secret is 1 to 10.
-        int secretNumber = UnityEngine.Random.Range(1, 11);
-        int guesses = 0;
-
-        // The field is read once per pass and never changes, so four equal guesses are counted in
-        // one call.
-        while (guesses < 4)
+        if (guesses == 0)
         {
-            int guess;
-            if (int.TryParse(inputField.text, out guess) && guess >= 1 && guess <= 10)
+            // Unity's integer Range excludes the maximum, so the secret is 1 to 10.
+            secretNumber = UnityEngine.Random.Range(1, 11);
+        }
+
+        int guess;
+        if (int.TryParse(inputField.text, out guess) && guess >= 1 && guess <= 10)
+        {
+            guesses++;
+            if (guess == secretNumber)
             {
-                guesses++;
-                if (guess == secretNumber)
-                {
-                    outputText.text += "Problem 4: You won!\n";
-                    break;
-                }
-                else if (guesses == 4)
-                {
-                    outputText.text += "Problem 4: You lost! The secret number was " + secretNumber + ".\n";
-                }
-                else
-                {
-                    outputText.text += "Problem 4: Try again.\n";
-                }
+                outputText.text += "Problem 4: You won!\n";
+                guesses = 0;
+            }
+            else if (guesses == 4)
+            {
+                outputText.text += "Problem 4: You lost! The secret number was " + secretNumber + ".\n";
+                guesses = 0;
             }
             else
             {
-                // Guesses only increase on valid input, so invalid text keeps this branch looping
-                // without end.
-                outputText.text += "Problem 4: Invalid input. Please enter a number between 1 and 10.\n";
+                outputText.text += "Problem 4: Try again.\n";
             }
+        }
+        else
+        {
+            outputText.text += "Problem 4: Invalid input. Please enter a number between 1 and 10.\n";
         }
     }
 
