@@ -74,7 +74,7 @@ public class Host
             input.text = rest;
             return;
         }
-        foreach (MonoBehaviour script in scripts.ToList())
+        foreach (MonoBehaviour script in scripts)
         {
             MethodInfo method = script.GetType().GetMethod(words[0], Members);
             if (method == null)
