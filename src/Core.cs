@@ -27,8 +27,8 @@ public class Core : MonoBehaviour
     public  void Calculate()
     {
         int first = -1 + 4 * int.Parse(input.text);
-        // Input 0 throws DivideByZeroException here; for input 6, 40 % 6 = 4.
-        int second = (35 + 5) % int.Parse(input.text);
+        // Input 0 leaves no remainder, so it shows as undefined; for input 6, 40 % 6 = 4.
+        string second = int.Parse(input.text) == 0 ? "undefined" : ((35 + 5) % int.Parse(input.text)).ToString();
         // Integer division, evaluated left to right: -4 * 6 = -24, -24 / 12 = -2, so third is
         // always 12.
         int third = 14 + -4 * 6 / 12;
@@ -38,10 +38,10 @@ public class Core : MonoBehaviour
         int.Parse(input.text);
 
 
-        if (int.Parse(input.text) * int.Parse(input.text) > 4)    
+        if ((long)int.Parse(input.text) * int.Parse(input.text) > 4)    
         { OutputText.text = $"-1 + 4 * " + input.text + " = " + first + "\n(35 + 5) % " + input.text + " = " + second + "\n(Rounded) 14 + -4 * 6 / 12 = " + third + "\n 2 + 12 / 6 * 1 - " + input.text + "% 2 = " + fourth + "\nYour variable * your variable is more than 4";  }
 
-        else if (int.Parse(input.text) * int.Parse(input.text) < 4)
+        else if ((long)int.Parse(input.text) * int.Parse(input.text) < 4)
         { OutputText.text = $"-1 + 4 * " + input.text + " = " + first + "\n(35 + 5) % " + input.text + " = " + second + "\n(Rounded) 14 + -4 * 6 / 12 = " + third + "\n 2 + 12 / 6 * 1 - " + input.text + "% 2 = " + fourth + "\nYour variable * your variable is less than 4"; }
 
         else

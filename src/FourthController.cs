@@ -38,12 +38,12 @@ public class FourthController : MonoBehaviour
     public void ProblemThree()
     {
         int number = int.Parse(inputField.text);
-        int factorial = 1;
-        // int overflows past 12! = 479001600; 13! wraps silently. Zero or negative input leaves
-        // factorial at 1.
+        long factorial = 1;
+        // Past 20! = 2432902008176640000 long overflows, and checked throws OverflowException.
+        // Zero or negative input leaves factorial at 1.
         for (int i = 1; i <= number; i++)
         {
-            factorial *= i;
+            factorial = checked(factorial * i);
         }
         outputText.text += "Problem 3: " + number + "! = " + factorial + "\n";
     }

@@ -39,6 +39,8 @@ public class ScenesTests
         Assert.Contains("OutputText: -1 + 4 * 6 = 23\n(35 + 5) % 6 = 4\n(Rounded) 14 + -4 * 6 / 12 = 12\n 2 + 12 / 6 * 1 - 6% 2 = 4\nYour variable * your variable is more than 4\n", Play("input 6", "Calculate"));
         Assert.Contains("is more than 4", Play("input 3", "Calculate"));
         Assert.Contains("give us exactly 4", Play("input 2", "Calculate"));
+        Assert.Contains("is more than 4", Play("input 50000", "Calculate"));
+        Assert.Contains("(35 + 5) % 0 = undefined\n(Rounded) 14 + -4 * 6 / 12 = 12\n 2 + 12 / 6 * 1 - 0% 2 = 4\nYour variable * your variable is less than 4", Play("input 0", "Calculate"));
         Assert.Contains("is less than 4", Play("input 1", "Calculate"));
         string empty = Play("input", "Calculate");
         Assert.StartsWith("FormatException: ", empty);
