@@ -34,8 +34,6 @@ public class Core : MonoBehaviour
         int third = 14 + -4 * 6 / 12;
         // For a negative odd input, % yields -1, so 2 + 2 - (-1) = 5 rather than 3.
         int fourth = 2 + 12 / 6 * 1 - int.Parse(input.text) % 2;
-        int.Parse(input.text);
-        int.Parse(input.text);
 
 
         if ((long)int.Parse(input.text) * int.Parse(input.text) > 4)    
